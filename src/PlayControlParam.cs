@@ -75,9 +75,9 @@ namespace SDKLibrary
 
         public bool disabled;
 
-        private List<Date> dates;
-        private List<Time> times;
-        private List<Week> weeks;
+        public List<Date> dates;
+        public List<Time> times;
+        public List<Week> weeks;
         private List<Location> locations;
 
         public PlayControlParam()
@@ -128,10 +128,10 @@ namespace SDKLibrary
                 playControlNode.AppendChild(dateNode);
             }
 
-            //time entries
+            //<time/> node
             foreach (Time itemTime in times)
             {
-                XmlElement dateNode = doc.CreateElement("date");
+                XmlElement dateNode = doc.CreateElement("time");
                 dateNode.SetAttribute("start", itemTime.timeStart);
                 dateNode.SetAttribute("end", itemTime.timeEnd);
                 playControlNode.AppendChild(dateNode);

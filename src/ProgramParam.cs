@@ -16,11 +16,11 @@ namespace SDKLibrary
         public bool realProgramflag;
 
         //边框效果
-        private BorderParam borderParam;
+        public BorderParam borderParam;
         //背景音乐对象
-        private BackgroundMusicParam backgroundMusiccParam;
+        public BackgroundMusicParam backgroundMusiccParam;
         //播放控制对象
-        private PlayControlParam playControlParam;
+        public PlayControlParam playControlParam;
 
         public ProgramParam()
         {
