@@ -85,8 +85,10 @@ namespace SDKLibrary
                 {
                     ploy_enable = bool.Parse(n.Attributes["enable"].Value);
 
-                    // Items are appended without clearing, so reading twice into one instance
-                    // duplicates the schedule.
+                    // The received schedule replaces the local list, so reading twice into one
+                    // instance does not duplicate it.
+                    items.Clear();
+
                     foreach (XmlNode n1 in n.ChildNodes)
                     {
                         PloyItem item = new PloyItem();
