@@ -85,8 +85,7 @@ namespace SDKLibrary
                 {
                     ploy_enable = bool.Parse(n.Attributes["enable"].Value);
 
-                    // The received schedule replaces the local list, so reading twice into one
-                    // instance does not duplicate it.
+                    // The received schedule replaces the local list.
                     items.Clear();
 
                     foreach (XmlNode n1 in n.ChildNodes)
