@@ -25,7 +25,7 @@ namespace SDKLibrary
         public class Week
         {
             /// <summary>
-            /// Index 0 is Monday and index 6 is Sunday, matching the weekNmae order used when
+            /// Index 0 is Monday and index 6 is Sunday, matching the weekNames order used when
             /// writing.
             /// </summary>
             public bool[] enables = new bool[7];
@@ -131,25 +131,25 @@ namespace SDKLibrary
             //<time/> node
             foreach (Time itemTime in times)
             {
-                XmlElement dateNode = doc.CreateElement("time");
-                dateNode.SetAttribute("start", itemTime.timeStart);
-                dateNode.SetAttribute("end", itemTime.timeEnd);
-                playControlNode.AppendChild(dateNode);
+                XmlElement timeNode = doc.CreateElement("time");
+                timeNode.SetAttribute("start", itemTime.timeStart);
+                timeNode.SetAttribute("end", itemTime.timeEnd);
+                playControlNode.AppendChild(timeNode);
             }
 
             //<week/> node
-            string[] weekNmae = new string[] { "Mon", "Tue", "Wed", "Thur", "Fri", "Sat", "Sun" };
+            string[] weekNames = new string[] { "Mon", "Tue", "Wed", "Thur", "Fri", "Sat", "Sun" };
             foreach (Week item in weeks)
             {
                 string enable = "";
-                XmlElement dateNode = doc.CreateElement("week");
+                XmlElement weekNode = doc.CreateElement("week");
                 // Each enabled day adds its name and a comma; for example Monday and Friday give
                 // "Mon,Fri," before the trailing comma is removed.
                 for (int i = 0; i < item.enables.Length; i++)
                 {
                     if (item.enables[i] == true)
                     {
-                        enable += weekNmae[i] + ",";
+                        enable += weekNames[i] + ",";
                     }
                 }
 
@@ -159,8 +159,8 @@ namespace SDKLibrary
                     enable = enable.Remove(enable.Length - 1);
                 }
 
-                dateNode.SetAttribute("enable", enable);
-                playControlNode.AppendChild(dateNode);
+                weekNode.SetAttribute("enable", enable);
+                playControlNode.AppendChild(weekNode);
             }
 
             return playControlNode;
