@@ -23,7 +23,7 @@ namespace SDKLibrary
             }
 
             //<backgroundMusic/> node
-            XmlElement borderNode = doc.CreateElement("backgroundMusic");
+            XmlElement musicNode = doc.CreateElement("backgroundMusic");
 
             //<file/> node
             foreach (string fileName in files)
@@ -33,10 +33,10 @@ namespace SDKLibrary
                 XmlElement fileNode = doc.CreateElement("file");
                 fileNode.SetAttribute("name", fileName);
 
-                borderNode.AppendChild(fileNode);
+                musicNode.AppendChild(fileNode);
             }
 
-            return borderNode;
+            return musicNode;
         }
     }
 }

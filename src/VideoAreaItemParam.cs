@@ -27,18 +27,18 @@ namespace SDKLibrary
                 doc = new XmlDocument();
             }
 
-            XmlElement graphNode = doc.CreateElement("video");
+            XmlElement videoNode = doc.CreateElement("video");
 
-            graphNode.SetAttribute("guid", guid);
-            graphNode.SetAttribute("name", name);
+            videoNode.SetAttribute("guid", guid);
+            videoNode.SetAttribute("name", name);
             // Lower-cased to "true" or "false" like the other boolean attributes.
-            graphNode.SetAttribute("aspectRatio", aspectRatio.ToString().ToLower());
+            videoNode.SetAttribute("aspectRatio", aspectRatio.ToString().ToLower());
 
             XmlElement fileNode = doc.CreateElement("file");
             fileNode.SetAttribute("name", file);
-            graphNode.AppendChild(fileNode);
+            videoNode.AppendChild(fileNode);
 
-            return graphNode;
+            return videoNode;
         }
     }
 }
