@@ -29,9 +29,8 @@ namespace SDKLibrary
             {
                 // Milliseconds since the Unix epoch in UTC, for example 1,500,000,000,000 for
                 // mid-July 2017.
-                TimeSpan timespan = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0);
-                string strtimestamp = string.Empty;
-                strtimestamp = Convert.ToInt64(timespan.TotalMilliseconds).ToString();
+                TimeSpan timespan = DateTime.UtcNow - DateTime.UnixEpoch;
+                string strtimestamp = Convert.ToInt64(timespan.TotalMilliseconds).ToString();
                 screenNode.SetAttribute("timeStamps", strtimestamp);
             }
 
